@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Boton_emp : MonoBehaviour {
+
+
+	public void btn() {
+		Application.LoadLevel ("Juego");
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Reiniciar: MonoBehaviour {
+
+
+	public void  pulsa () {
+	     Application.LoadLevel("juego");
+			
+	}
+
+}

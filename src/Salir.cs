@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Salir: MonoBehaviour {
+
+	public void boton () {
+
+		Application.LoadLevel("Menu");
+
+	}
+}
