@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Juego_iguales : MonoBehaviour {
+public class Juego : MonoBehaviour {
 	
 	public static int[] arrai=new int[20];
 	private string letra;
