@@ -16,6 +16,7 @@ public class GPG : MonoBehaviour {
 		{
 			// Only switching on starts sign-in; switching off only stores 0 and does not sign out.
 			PlayerPrefs.SetInt("GPG",1);
+			PlayGamesPlatform.Activate();
 			if(Social.localUser.authenticated)
 			{
 				txt.GetComponent<Text>().text = "Sesion inciada en Google Play Games";
