@@ -67,7 +67,7 @@ public class Juego : MonoBehaviour {
 	
 	public static void marcador_verde(){
 		 mc_vd.GetComponent<Text>().text =puntos.ToString();
-		 if(puntos==1000){
+		 if(puntos==arrai[num1-1]+arrai[num2-1]+arrai[num3-1]){
 		    for(int ss=1;ss<=20;ss++){
 			     GameObject.Find(ss+"P").GetComponent<Button>().enabled=false;
 			}
