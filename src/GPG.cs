@@ -24,8 +24,8 @@ public class GPG : MonoBehaviour {
 			else
 			{
 				Social.localUser.Authenticate((bool success) => {
+					if(success) txt.GetComponent<Text>().text = "Sesion inciada en Google Play Games";
 				});
-				txt.GetComponent<Text>().text = "Sesion inciada en Google Play Games";
 			}
 		}
 		else
@@ -43,9 +43,12 @@ public class GPG : MonoBehaviour {
 		else
 		{
 			Social.localUser.Authenticate((bool success) => {
+				if(success)
+				{
+					txt.GetComponent<Text>().text = "Sesion inciada en Google Play Games";
+					((PlayGamesPlatform)Social.Active).ShowLeaderboardUI("YOUR_LEADERBOARD_ID");
+				}
 			});
-			txt.GetComponent<Text>().text = "Sesion inciada en Google Play Games";
-			((PlayGamesPlatform)Social.Active).ShowLeaderboardUI("YOUR_LEADERBOARD_ID");
 		}
 	}
 }

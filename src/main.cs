@@ -70,8 +70,8 @@ public class main : MonoBehaviour {
 				else
 				{
 				 Social.localUser.Authenticate((bool success) => {
+					if(success) txt.GetComponent<Text>().text = "Sesion inciada en Google Play Games";
 				 });
-					txt.GetComponent<Text>().text = "Sesion inciada en Google Play Games";
 				}
 			}
 			else
@@ -86,8 +86,8 @@ public class main : MonoBehaviour {
 			PlayerPrefs.SetInt("GPG", 1); 
 			PlayGamesPlatform.Activate();
 			Social.localUser.Authenticate((bool success) => {
+				if(success) txt.GetComponent<Text>().text = "Sesion inciada en Google Play Games";
 			});
-			txt.GetComponent<Text>().text = "Sesion inciada en Google Play Games";
 		}
 
 		// Layer -1 plays the first state with this name found on any layer.
