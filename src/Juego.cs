@@ -29,7 +29,7 @@ public class Juego : MonoBehaviour {
   	     marcador_verde(); 
 		 for(int a=0;a<20;a++){
 		      letra=(a + 1).ToString();
-			  GameObject.Find (letra.ToString()).GetComponent<Text> ().text =arrai[a].ToString();
+			  GameObject.Find (letra).GetComponent<Text> ().text =arrai[a].ToString();
 		 }
 	}
 	
